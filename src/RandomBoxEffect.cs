@@ -28,8 +28,7 @@ public class RandomBoxEffect : MonoBehaviour
 			break;
 		}
 		if(_show){
-			// Only the first show creates an effect; the flag is never reset, so later calls, even
-			// with another type, create nothing.
+			// Only one effect is created until a hide, which lets the next show create one of its type.
 			if (m_creatEffectBool) {
 				m_effectObj = Instantiate(effectobj, transform.position, transform.rotation) as GameObject;
 				// Parenting makes the effect follow the picker.
@@ -38,6 +37,7 @@ public class RandomBoxEffect : MonoBehaviour
 			}
 		}else if (m_effectObj != null){
 			m_effectObj.SetActive(_show);
+			m_creatEffectBool = true;
 		}
 	}
 }

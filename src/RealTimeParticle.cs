@@ -7,6 +7,7 @@ public class RealTimeParticle : MonoBehaviour {
 
     private void Awake() {
         _particle = GetComponent<ParticleSystem>();
+        _timeAtLastFrame = Time.realtimeSinceStartup;
     }
 
     // Update is called once per frame
@@ -16,8 +17,7 @@ public class RealTimeParticle : MonoBehaviour {
             return;
         }
 
-        // Real time ignores timeScale; the first delta runs from startup, since the stored time
-        // starts at zero.
+        // Real time ignores timeScale; the first delta runs from when the component woke.
         _deltaTime = Time.realtimeSinceStartup - _timeAtLastFrame;
         _timeAtLastFrame = Time.realtimeSinceStartup;
         if (Mathf.Abs(Time.timeScale) < 0.000001) {

@@ -1,0 +1,4 @@
+public class BuyManager
+{
+    public enum EN_KindType { }
+}

@@ -1,0 +1,4 @@
+public class GameDefine
+{
+    public enum RANDOMBOX { HEAL, DEFENCE, ATTACK }
+}
