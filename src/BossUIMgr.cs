@@ -32,17 +32,15 @@ public class BossUIMgr : MonoBehaviour {
 
     //------------自身方法--------------
     public void SetAxeEff() {
-        bool active = m_tranAxe.gameObject.activeSelf;
         // Only an inactive axe is shown and timed, so repeated calls within the two seconds
         // schedule no extra hide.
-        if (!active) {
+        if (!m_tranAxe.gameObject.activeSelf) {
             m_tranAxe.gameObject.SetActive(true);
             TimerUtil.In(2f, DestroyAxe);
         }
     }
     void DestroyAxe() {
-        bool active = m_tranAxe.gameObject.activeSelf;
-        if (active) {
+        if (m_tranAxe.gameObject.activeSelf) {
             m_tranAxe.gameObject.SetActive(false);
         }
     }
