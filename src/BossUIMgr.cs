@@ -36,10 +36,10 @@ public class BossUIMgr : MonoBehaviour {
         // schedule no extra hide.
         if (!m_tranAxe.gameObject.activeSelf) {
             m_tranAxe.gameObject.SetActive(true);
-            TimerUtil.In(2f, DestroyAxe);
+            TimerUtil.In(2f, HideAxe);
         }
     }
-    void DestroyAxe() {
+    void HideAxe() {
         if (m_tranAxe.gameObject.activeSelf) {
             m_tranAxe.gameObject.SetActive(false);
         }
